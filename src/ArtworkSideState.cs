@@ -1,3 +1,5 @@
+using System.Windows.Media.Imaging;
+
 namespace WeltaVik.MockupMaker
 {
     /// <summary>
@@ -6,7 +8,7 @@ namespace WeltaVik.MockupMaker
     /// </summary>
     public class ArtworkSideState
     {
-        public System.Windows.Media.Imaging.BitmapImage Bitmap { get; set; }
+        public BitmapImage Bitmap { get; set; }
         public string Path { get; set; }
         public double AspectRatio { get; set; }
         public double WidthInches { get; set; }
